@@ -110,6 +110,11 @@ public class customer_Move1 : MonoBehaviour
 			yield return new WaitForSeconds (10f);
 			done = true;
 	}
+	IEnumerator waitforCBAd ()
+	{
+			yield return new WaitForSeconds (2f);
+			HZInterstitialAd.show (string.Empty);
+	}
 
 
 
