@@ -61,6 +61,7 @@ public class Levels_Selection : MonoBehaviour
 
 					if(PlayerPrefs.GetInt("SelectLevel")==0)
 					{
+						Application.LoadLevel("GamePlay1");
 						
 						
 					}
