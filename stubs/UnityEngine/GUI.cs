@@ -50,11 +50,10 @@ namespace UnityEngine
 			return Button (position, text, null);
 		}
 
-		// A tap inside the button, read through the inverse of the matrix, clicks it and is used up.
+		// A tap inside the button clicks it and is used up.
 		public static bool Button (Rect position, string text, GUIStyle style)
 		{
-			Record ("button " + (text == string.Empty ? style.name : text), position);
-			if (enabled && Engine.tapped && position.Contains (matrix.InversePoint (Engine.pointer))) {
+			if (Pointed (position, text, style) && Engine.tapped) {
 				Engine.tapped = false;
 				return true;
 			}
@@ -64,8 +63,15 @@ namespace UnityEngine
 		// True on every pass while the pointer is held down inside the button.
 		public static bool RepeatButton (Rect position, string text, GUIStyle style)
 		{
+			return Pointed (position, text, style) && Engine.pointerDown;
+		}
+
+		// Records the button; true when it is live and the pointer, read through the inverse of
+		// the matrix, lies inside it.
+		static bool Pointed (Rect position, string text, GUIStyle style)
+		{
 			Record ("button " + (text == string.Empty ? style.name : text), position);
-			return enabled && Engine.pointerDown && position.Contains (matrix.InversePoint (Engine.pointer));
+			return enabled && position.Contains (matrix.InversePoint (Engine.pointer));
 		}
 
 		static void Record (string what, Rect position)

@@ -84,10 +84,10 @@ namespace UnityEngine
 		public static Quaternion LookRotation (Vector3 forward)
 		{
 			Vector3 f = forward.normalized;
-			Vector3 r = Vector3.Cross (new Vector3 (0f, 1f, 0f), f).normalized;
 			if (f.magnitude == 0f) {
 				return identity;
 			}
+			Vector3 r = Vector3.Cross (new Vector3 (0f, 1f, 0f), f).normalized;
 			if (r.magnitude == 0f) {
 				r = new Vector3 (1f, 0f, 0f);
 			}
