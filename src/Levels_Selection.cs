@@ -61,10 +61,10 @@ public class Levels_Selection : MonoBehaviour
 
 					if(PlayerPrefs.GetInt("SelectLevel")==0)
 					{
-						Application.LoadLevel("GamePlay1");
 						
 						
 					}
+					Application.LoadLevel("GamePlay1");
 				}
 				
 				if(GUI.Button(new Rect(250,200,141,113),"",buton2))

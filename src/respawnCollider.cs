@@ -27,6 +27,9 @@ public class respawnCollider : MonoBehaviour
 
     public GameObject point8;
 
+    // Points with a respawn already waiting, so each absence starts one coroutine.
+    HashSet<GameObject> respawning = new HashSet<GameObject>();
+
 
 
     // Start is called before the first frame update
@@ -44,36 +47,36 @@ public class respawnCollider : MonoBehaviour
 
         // activeSelf reads only the point's own flag, so a point hidden just by an inactive parent
         // does not count as gone.
-        if (!point1.gameObject.activeSelf)
+        if (!point1.gameObject.activeSelf && respawning.Add(point1))
         {
             StartCoroutine(waittoload1());
         }
-        if (!point2.gameObject.activeSelf)
+        if (!point2.gameObject.activeSelf && respawning.Add(point2))
         {
             StartCoroutine(waittoload2());
             Debug.Log("second point");
         }
-        if (!point3.gameObject.activeSelf)
+        if (!point3.gameObject.activeSelf && respawning.Add(point3))
         {
             StartCoroutine(waittoload3());
         }
-        if (!point4.gameObject.activeSelf)
+        if (!point4.gameObject.activeSelf && respawning.Add(point4))
         {
             StartCoroutine(waittoload4());
         }
-        if (!point5.gameObject.activeSelf)
+        if (!point5.gameObject.activeSelf && respawning.Add(point5))
         {
             StartCoroutine(waittoload5());
         }
-        if (!point6.gameObject.activeSelf)
+        if (!point6.gameObject.activeSelf && respawning.Add(point6))
         {
             StartCoroutine(waittoload6());
         }
-        if (!point7.gameObject.activeSelf)
+        if (!point7.gameObject.activeSelf && respawning.Add(point7))
         {
             StartCoroutine(waittoload7());
         }
-        if (!point8.gameObject.activeSelf)
+        if (!point8.gameObject.activeSelf && respawning.Add(point8))
         {
             StartCoroutine(waittoload8());
         }
@@ -89,47 +92,55 @@ public class respawnCollider : MonoBehaviour
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point1.gameObject.SetActive(true);
+        respawning.Remove(point1);
     }
     IEnumerator waittoload2()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point2.gameObject.SetActive(true);
+        respawning.Remove(point2);
     }
     IEnumerator waittoload3()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point3.gameObject.SetActive(true);
+        respawning.Remove(point3);
     }
     IEnumerator waittoload4()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point4.gameObject.SetActive(true);
+        respawning.Remove(point4);
     }
     IEnumerator waittoload5()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point5.gameObject.SetActive(true);
+        respawning.Remove(point5);
     }
     IEnumerator waittoload6()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point6.gameObject.SetActive(true);
+        respawning.Remove(point6);
     }
     IEnumerator waittoload7()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point7.gameObject.SetActive(true);
+        respawning.Remove(point7);
     }
     IEnumerator waittoload8()
     {
         // yield on a new YieldInstruction that waits for 25 seconds.
         yield return new WaitForSeconds(25);
         point8.gameObject.SetActive(true);
+        respawning.Remove(point8);
     }
 }

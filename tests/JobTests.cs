@@ -126,6 +126,8 @@ public class JobTests : GameTest
 	public void LevelsSelection_EachButtonLoadsItsLevel ()
 	{
 		Start ("Levels_Selection");
+		// As after playing level 3: level 1 still opens.
+		PlayerPrefs.SetInt ("SelectLevel", 2);
 		float[] columns = { 170f, 320f, 470f, 620f };
 		for (int level = 1; level <= 9; level++) {
 			Loads ("GamePlay" + level, columns [(level - 1) % 4], 256f + 200f * ((level - 1) / 4));
@@ -363,6 +365,10 @@ public class JobTests : GameTest
 		Assert.False (respawn.point3.activeSelf);
 		Engine.Run (0.2f);
 		Assert.True (respawn.point3.activeSelf);
+		// Collected again: a full 25 seconds once more.
+		respawn.point3.SetActive (false);
+		Engine.Run (1f);
+		Assert.False (respawn.point3.activeSelf);
 	}
 
 	[Fact]
