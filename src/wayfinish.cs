@@ -44,10 +44,9 @@ public class wayfinish : MonoBehaviour {
 
 		// Distances are measured after the comparison, so the position lags one frame; cube555
 		// needs at least two entries.
-		int i=0;
-		p1=(cube555[i+1].transform.position-PoliceCar444.transform.position).magnitude;
-		p2=(cube555[i+1].transform.position-PlayerAICar.transform.position).magnitude;
-		p3=(cube555[i+1].transform.position-eneme.transform.position).magnitude;
+		p1=(cube555[1].transform.position-PoliceCar444.transform.position).magnitude;
+		p2=(cube555[1].transform.position-PlayerAICar.transform.position).magnitude;
+		p3=(cube555[1].transform.position-eneme.transform.position).magnitude;
 	}
 	void OnGUI ()
 	{

@@ -15,7 +15,6 @@ public class waynnot : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {	
-		int i=0;
 		// Both distances are to the first cube555 entry; the smaller one is closer to it.
 		p1=(cube555[0].transform.position-player.transform.position).magnitude;
 		p2=(cube555[0].transform.position-PlayerAICar.transform.position).magnitude;
