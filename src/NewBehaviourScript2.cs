@@ -23,9 +23,9 @@ public class NewBehaviourScript2 : MonoBehaviour
 	void  Update (){
 	
 		}
-	void OnTriggerEnter ( Collider hub  ){
+	void OnTriggerEnter ( Collider other  ){
 
-		if(hub.transform.tag == "player")
+		if(other.transform.tag == "player")
 		{
 			
 				count++;

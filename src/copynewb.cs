@@ -25,9 +25,9 @@ public class copynewb : MonoBehaviour
 		
 		}
 	
-		void OnTriggerEnter (Collider hub)
+		void OnTriggerEnter (Collider other)
 		{
-				if (hub.transform.tag == "player") {
+				if (other.transform.tag == "player") {
 						count++;
 						// The third entry finishes the race: counts 1 and 2 are only logged, 3
 						// sets finish.

@@ -15,9 +15,9 @@ public class gamefinish : MonoBehaviour
 		{
 	
 		}
-		void OnTriggerEnter(Collider lums){
+		void OnTriggerEnter(Collider other){
 				// Matches the object name, not the tag as copynewb does, and only logs.
-				if(lums.transform.name=="checkPoint"){
+				if(other.transform.name=="checkPoint"){
 						Debug.Log("game over");
 				}
 		}
