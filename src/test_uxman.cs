@@ -27,7 +27,7 @@ public class test_uxman : MonoBehaviour {
 		if(GUI.Button(new Rect(900,350,128,128),"RESET"))
 		{
 			Debug.Log("change position");
-			transform.Rotate(00,0,0);
+			transform.Rotate(0,0,0);
 		}
 		
 		GUI.matrix=svMat;

@@ -55,7 +55,7 @@ public class timer : MonoBehaviour
 			}		
 			else
 			{
-				GUI.Label (new Rect(originalWidth/2 - 50,originalHeight/2 - 200,100,100),""+" GO!! "+"",font);
+				GUI.Label (new Rect(originalWidth/2 - 50,originalHeight/2 - 200,100,100)," GO!! ",font);
 				Debug.Log("GOOOOO");
 				start = true;			
 				off = true;
